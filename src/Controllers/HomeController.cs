@@ -1,0 +1,35 @@
+using System;
+using System.IO;
+using System.Web;
+using System.Web.Mvc;
+
+namespace shoppingwebsite.Controllers
+{
+    public class HomeController : Controller
+    {
+        // GET: /Home/
+
+        public ActionResult Index()
+        {
+            return View();
+        }
+
+
+        public ActionResult file()
+        {
+            return View();
+        }
+
+        [HttpPost]
+        public ActionResult upload()
+        {
+            for (int i = 0; i < Request.Files.Count; i++)
+            {
+                HttpPostedFileBase file = Request.Files[i];
+
+                file.SaveAs(Server.MapPath("~\\Images\\" + Path.GetFileName(file.FileName))); 
+            }
+            return View("file");
+        }
+    }
+}

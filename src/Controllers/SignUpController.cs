@@ -1,0 +1,49 @@
+using shoppingwebsite.Models;
+using System;
+using System.Linq;
+using System.Web;
+using System.Web.Mvc;
+
+namespace shoppingwebsite.Controllers
+{
+    public class SignUpController : Controller
+    {
+        // GET: /SignUp/
+
+        public ActionResult signup()
+        {
+            return View();
+        }
+        [HttpPost]
+        [ValidateAntiForgeryToken]
+        public ActionResult signup(Customer c)
+        {
+            if (ModelState.IsValid)
+            {
+                var d = new CustomerRepository();
+
+                d.add(c);
+                ModelState.Clear();
+                c = null;
+                ViewBag.Message = "Successfully SignUp";
+            }
+            return View(c);
+        }
+
+        public JsonResult checkuser(String u)
+        {
+            bool result;
+            Database1Entities2 ee = new Database1Entities2();
+            Customer ce = ee.Customers.Where(i => i.fullname.Equals(u)).FirstOrDefault();   
+            if (ce != null)
+            {
+               result=true ;
+               return Json(result, JsonRequestBehavior.AllowGet);
+            }
+            result = false;
+            return Json(result, JsonRequestBehavior.AllowGet);   
+        }
+
+
+    }
+}
