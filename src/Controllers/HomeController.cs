@@ -27,7 +27,7 @@ namespace shoppingwebsite.Controllers
             {
                 HttpPostedFileBase file = Request.Files[i];
 
-                file.SaveAs(Server.MapPath("~\\Images\\" + Path.GetFileName(file.FileName))); 
+                file.SaveAs(Server.MapPath("~/Images/" + Path.GetFileName(file.FileName))); 
             }
             return View("file");
         }
