@@ -30,12 +30,12 @@ pages()
 signup()
 {
     post /SignUp/signup "fullname=Full$u&username=$u&password=password1&confirmpassword=password1" | grep -q "Successfully SignUp" &&
-    [ $(sql "SELECT count(*) FROM Customers WHERE fullname = 'Full' || @u AND username = @u AND password = 'password1'") = 1 ] &&
+    [ $(sql "SELECT count(*) FROM Customers WHERE fullname = 'Full' || @u AND username = @u AND 'password1' NOT IN (password, confirmpassword)") = 1 ] &&
     post /SignUp/signup "fullname=Other&username=other$u&password=short&confirmpassword=other" > $tmp/page &&
     grep -q "Confirm Password does not Match" $tmp/page && grep -q "Password must be 8 char long" $tmp/page &&
     [ $(sql "SELECT count(*) FROM Customers WHERE username = 'other' || @u") = 0 ]
 }
-checkuser() { [ "$(get /SignUp/checkuser?u=Full$u)" = true ] && [ "$(get /SignUp/checkuser?u=Other$u)" = false ]; }
+checkuser() { [ "$(get /SignUp/checkuser?u=$u)" = true ] && [ "$(get /SignUp/checkuser?u=Full$u)" = false ]; }
 login()
 {
     post /Login/Login "fullname=Full$u&username=$u&password=password1&confirmpassword=password1" | grep -q "^Location: /Home/Index" &&
@@ -44,23 +44,24 @@ login()
 }
 server()
 {
-    sql "INSERT INTO Admins (username, password) VALUES ('admin' || @u, 'password1')" &&
+    sql "INSERT INTO Admins (username, password) VALUES ('admin' || @u, 'ADeI8t5LG4NxihwJkE0hX8jekjM57rGkUiKBXRguiYQLAWKzwGNQHYcPGHfXAYgwUg==')" &&
     post /Login/server "username=admin$u&password=password1" | grep -q "^Location: /Home/file" &&
     post /Login/server "username=admin$u&password=password2" | grep -q "<h1>Admin login</h1>"
 }
 upload()
 {
-    echo one > $tmp/a$u; echo two > $tmp/b$u
-    curl -sf -F a=@$tmp/a$u -F b=@$tmp/b$u $site/Home/upload | grep -q "<h1>Upload</h1>" &&
-    cmp $tmp/a$u src/Images/a$u && cmp $tmp/b$u src/Images/b$u
+    echo one > $tmp/a$u.png; echo two > $tmp/b$u
+    curl -sf -F a=@$tmp/a$u.png $site/Home/upload > /dev/null && [ ! -e src/Images/a$u.png ] &&
+    curl -sf -b $tmp/jar -F b=@$tmp/b$u -F a=@$tmp/a$u.png $site/Home/upload | grep -q "<h1>Upload</h1>" &&
+    cmp $tmp/a$u.png src/Images/a$u.png && [ ! -e src/Images/b$u ]
     result=$?
-    rm -f src/Images/?$u
+    rm -f src/Images/?$u*
     return $result
 }
 
 for job in pages signup checkuser login server upload
 do
-    if [ $(uname -m) != x86_64 ] && [[ $job =~ signup|checkuser|login|server ]]
+    if [ $(uname -m) != x86_64 ] && [ $job != pages ]
     then
         skipped=$((skipped + 1)); echo "skipped $job: SQLite.Interop ships for linux-x64 only"
     elif $job

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Web;
 using System.Web.Mvc;
 
@@ -23,11 +24,18 @@ namespace shoppingwebsite.Controllers
         [HttpPost]
         public ActionResult upload()
         {
+            if (Session["Logedcid"] == null)
+            {
+                return RedirectToAction("server", "Login");
+            }
             for (int i = 0; i < Request.Files.Count; i++)
             {
                 HttpPostedFileBase file = Request.Files[i];
 
-                file.SaveAs(Server.MapPath("~/Images/" + Path.GetFileName(file.FileName))); 
+                if (new[] { ".jpg", ".jpeg", ".png", ".gif" }.Contains(Path.GetExtension(file.FileName).ToLower()))
+                {
+                    file.SaveAs(Server.MapPath("~/Images/" + Path.GetFileName(file.FileName))); 
+                }
             }
             return View("file");
         }

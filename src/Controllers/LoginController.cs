@@ -2,6 +2,7 @@ using shoppingwebsite.Models;
 using System;
 using System.Linq;
 using System.Web;
+using System.Web.Helpers;
 using System.Web.Mvc;
 
 namespace shoppingwebsite.Controllers
@@ -20,8 +21,8 @@ namespace shoppingwebsite.Controllers
             {
                 using (Database1Entities2 dc = new Database1Entities2())
                 {
-                    var query = dc.Customers.Where(x => x.username.Equals(c.username)
-                                && x.password.Equals(c.password)).FirstOrDefault();
+                    var query = dc.Customers.Where(x => x.username.Equals(c.username)).AsEnumerable()
+                                .FirstOrDefault(x => Crypto.VerifyHashedPassword(x.password, c.password));
                     if (query != null)
                     {
                         Session["Logedusername"] = query.username.ToString();
@@ -49,8 +50,8 @@ namespace shoppingwebsite.Controllers
             {
                 using (Database1Entities2 d = new Database1Entities2())
                 {
-                   var data = d.Admins.Where(x => x.username.Equals(a.username)
-                       && x.password.Equals(a.password)).FirstOrDefault();
+                   var data = d.Admins.Where(x => x.username.Equals(a.username)).AsEnumerable()
+                       .FirstOrDefault(x => Crypto.VerifyHashedPassword(x.password, a.password));
                    if (data != null)
                    {
                        Session["Logedcid"] = data.a_Id.ToString();

@@ -33,12 +33,14 @@ namespace shoppingwebsite.Controllers
         public JsonResult checkuser(String u)
         {
             bool result;
-            Database1Entities2 ee = new Database1Entities2();
-            Customer ce = ee.Customers.Where(i => i.fullname.Equals(u)).FirstOrDefault();   
-            if (ce != null)
+            using (Database1Entities2 ee = new Database1Entities2())
             {
-               result=true ;
-               return Json(result, JsonRequestBehavior.AllowGet);
+                Customer ce = ee.Customers.Where(i => i.username.Equals(u)).FirstOrDefault();   
+                if (ce != null)
+                {
+                   result=true ;
+                   return Json(result, JsonRequestBehavior.AllowGet);
+                }
             }
             result = false;
             return Json(result, JsonRequestBehavior.AllowGet);   

@@ -1,4 +1,5 @@
 using System.Web;
+using System.Web.Helpers;
 
 namespace shoppingwebsite.Models
 {
@@ -6,9 +7,13 @@ namespace shoppingwebsite.Models
     {
         public void add(Customer c)
         {
-            Database1Entities2 dc = new Database1Entities2();
-            dc.Customers.Add(c);
-            dc.SaveChanges();
+            using (Database1Entities2 dc = new Database1Entities2())
+            {
+                c.password = c.confirmpassword = Crypto.HashPassword(c.password);
+                dc.Configuration.ValidateOnSaveEnabled = false;
+                dc.Customers.Add(c);
+                dc.SaveChanges();
+            }
         }
     }
 }
