@@ -25,7 +25,7 @@ namespace shoppingwebsite.Controllers
                                 .FirstOrDefault(x => Crypto.VerifyHashedPassword(x.password, c.password));
                     if (query != null)
                     {
-                        Session["Logedusername"] = query.username.ToString();
+                        Session["Logedusername"] = query.username;
                         return RedirectToAction("../Home/Index");
                     }
                 }
@@ -55,7 +55,7 @@ namespace shoppingwebsite.Controllers
                    if (data != null)
                    {
                        Session["Logedcid"] = data.a_Id.ToString();
-                       Session["Logedusername"] = data.username.ToString();
+                       Session["Logedusername"] = data.username;
                        return RedirectToAction("../Home/file");
                    }
                 }

@@ -32,18 +32,15 @@ namespace shoppingwebsite.Controllers
 
         public JsonResult checkuser(String u)
         {
-            bool result;
             using (Database1Entities2 ee = new Database1Entities2())
             {
                 Customer ce = ee.Customers.Where(i => i.username.Equals(u)).FirstOrDefault();   
                 if (ce != null)
                 {
-                   result=true ;
-                   return Json(result, JsonRequestBehavior.AllowGet);
+                   return Json(true, JsonRequestBehavior.AllowGet);
                 }
             }
-            result = false;
-            return Json(result, JsonRequestBehavior.AllowGet);   
+            return Json(false, JsonRequestBehavior.AllowGet);   
         }
 
 
