@@ -21,11 +21,11 @@ namespace shoppingwebsite.Controllers
             {
                 using (Database1Entities2 dc = new Database1Entities2())
                 {
-                    var query = dc.Customers.Where(x => x.username.Equals(c.username)).AsEnumerable()
+                    var customer = dc.Customers.Where(x => x.username.Equals(c.username)).AsEnumerable()
                                 .FirstOrDefault(x => Crypto.VerifyHashedPassword(x.password, c.password));
-                    if (query != null)
+                    if (customer != null)
                     {
-                        Session["Logedusername"] = query.username;
+                        Session["Logedusername"] = customer.username;
                         return RedirectToAction("../Home/Index");
                     }
                 }
@@ -48,14 +48,14 @@ namespace shoppingwebsite.Controllers
         {
             if (ModelState.IsValid)
             {
-                using (Database1Entities2 d = new Database1Entities2())
+                using (Database1Entities2 dc = new Database1Entities2())
                 {
-                   var data = d.Admins.Where(x => x.username.Equals(a.username)).AsEnumerable()
+                   var admin = dc.Admins.Where(x => x.username.Equals(a.username)).AsEnumerable()
                        .FirstOrDefault(x => Crypto.VerifyHashedPassword(x.password, a.password));
-                   if (data != null)
+                   if (admin != null)
                    {
-                       Session["Logedcid"] = data.a_Id.ToString();
-                       Session["Logedusername"] = data.username;
+                       Session["Logedcid"] = admin.a_Id.ToString();
+                       Session["Logedusername"] = admin.username;
                        return RedirectToAction("../Home/file");
                    }
                 }

@@ -20,9 +20,9 @@ namespace shoppingwebsite.Controllers
         {
             if (ModelState.IsValid)
             {
-                var d = new CustomerRepository();
+                var repository = new CustomerRepository();
 
-                d.add(c);
+                repository.add(c);
                 ModelState.Clear();
                 c = null;
                 ViewBag.Message = "Successfully SignUp";
@@ -32,10 +32,10 @@ namespace shoppingwebsite.Controllers
 
         public JsonResult checkuser(String u)
         {
-            using (Database1Entities2 ee = new Database1Entities2())
+            using (Database1Entities2 dc = new Database1Entities2())
             {
-                Customer ce = ee.Customers.Where(i => i.username.Equals(u)).FirstOrDefault();   
-                if (ce != null)
+                Customer customer = dc.Customers.Where(x => x.username.Equals(u)).FirstOrDefault();   
+                if (customer != null)
                 {
                    return Json(true, JsonRequestBehavior.AllowGet);
                 }
